@@ -1028,5 +1028,677 @@ namespace RemittanceAdvice.DataContext
 			}
 		}
 	}
+	
+	/// <summary>
+	/// A total other than the payment, such as a deduction, listed under the details of one advice.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.RemittanceAdviceOtherTotal")]
+	public class RemittanceAdviceOtherTotal : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private System.Guid _Id;
+		
+		private System.Guid _RemittanceAdviceId;
+		
+		private string _TotalDescription;
+		
+		private System.Nullable<decimal> _Amount;
+		
+		private System.Nullable<System.DateTime> _CreatedAt;
+		
+		private EntityRef<RemittanceAdvice> _RemittanceAdvice;
+		
+		public RemittanceAdviceOtherTotal()
+		{
+			this._RemittanceAdvice = default(EntityRef<RemittanceAdvice>);
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Id", DbType="UniqueIdentifier NOT NULL", IsPrimaryKey=true, UpdateCheck=UpdateCheck.Never)]
+		public System.Guid Id
+		{
+			get
+			{
+				return this._Id;
+			}
+			set
+			{
+				if ((this._Id != value))
+				{
+					this.SendPropertyChanging();
+					this._Id = value;
+					this.SendPropertyChanged("Id");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RemittanceAdviceId", DbType="UniqueIdentifier NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		public System.Guid RemittanceAdviceId
+		{
+			get
+			{
+				return this._RemittanceAdviceId;
+			}
+			set
+			{
+				if ((this._RemittanceAdviceId != value))
+				{
+					if (this._RemittanceAdvice.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.SendPropertyChanging();
+					this._RemittanceAdviceId = value;
+					this.SendPropertyChanged("RemittanceAdviceId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TotalDescription", DbType="VarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		public string TotalDescription
+		{
+			get
+			{
+				return this._TotalDescription;
+			}
+			set
+			{
+				if ((this._TotalDescription != value))
+				{
+					this.SendPropertyChanging();
+					this._TotalDescription = value;
+					this.SendPropertyChanged("TotalDescription");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Amount", DbType="Decimal(18,2)", UpdateCheck=UpdateCheck.Never)]
+		public System.Nullable<decimal> Amount
+		{
+			get
+			{
+				return this._Amount;
+			}
+			set
+			{
+				if ((this._Amount != value))
+				{
+					this.SendPropertyChanging();
+					this._Amount = value;
+					this.SendPropertyChanged("Amount");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreatedAt")]
+		public System.Nullable<System.DateTime> CreatedAt
+		{
+			get
+			{
+				return this._CreatedAt;
+			}
+			set
+			{
+				if ((this._CreatedAt != value))
+				{
+					this.SendPropertyChanging();
+					this._CreatedAt = value;
+					this.SendPropertyChanged("CreatedAt");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="RemittanceAdvice_RemittanceAdviceOtherTotal", Storage="_RemittanceAdvice", ThisKey="RemittanceAdviceId", OtherKey="Id", IsForeignKey=true, DeleteRule="CASCADE", DeleteOnNull=true)]
+		public RemittanceAdvice RemittanceAdvice
+		{
+			get
+			{
+				return this._RemittanceAdvice.Entity;
+			}
+			set
+			{
+				RemittanceAdvice previousValue = this._RemittanceAdvice.Entity;
+				if (((previousValue != value) 
+							|| (this._RemittanceAdvice.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._RemittanceAdvice.Entity = null;
+						previousValue.RemittanceAdviceOtherTotals.Remove(this);
+					}
+					this._RemittanceAdvice.Entity = value;
+					if ((value != null))
+					{
+						value.RemittanceAdviceOtherTotals.Add(this);
+						this._RemittanceAdviceId = value.Id;
+					}
+					else
+					{
+						this._RemittanceAdviceId = default(System.Guid);
+					}
+					this.SendPropertyChanged("RemittanceAdvice");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+	
+	/// <summary>
+	/// A tax credit note issued with an advice; its other taxes point at it through RemittanceAdviceTaxCreditNoteId.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.RemittanceAdviceTaxCreditNote")]
+	public class RemittanceAdviceTaxCreditNote : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private System.Guid _Id;
+		
+		private System.Guid _RemittanceAdviceId;
+		
+		private string _CreditNoteNumber;
+		
+		private System.Nullable<System.DateTime> _CreatedAt;
+		
+		private EntitySet<RemittanceAdviceOtherTax> _RemittanceAdviceOtherTaxes;
+		
+		private EntityRef<RemittanceAdvice> _RemittanceAdvice;
+		
+		public RemittanceAdviceTaxCreditNote()
+		{
+			this._RemittanceAdviceOtherTaxes = new EntitySet<RemittanceAdviceOtherTax>(new Action<RemittanceAdviceOtherTax>(this.attach_RemittanceAdviceOtherTaxes), new Action<RemittanceAdviceOtherTax>(this.detach_RemittanceAdviceOtherTaxes));
+			this._RemittanceAdvice = default(EntityRef<RemittanceAdvice>);
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Id", DbType="UniqueIdentifier NOT NULL", IsPrimaryKey=true, UpdateCheck=UpdateCheck.Never)]
+		public System.Guid Id
+		{
+			get
+			{
+				return this._Id;
+			}
+			set
+			{
+				if ((this._Id != value))
+				{
+					this.SendPropertyChanging();
+					this._Id = value;
+					this.SendPropertyChanged("Id");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RemittanceAdviceId", DbType="UniqueIdentifier NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		public System.Guid RemittanceAdviceId
+		{
+			get
+			{
+				return this._RemittanceAdviceId;
+			}
+			set
+			{
+				if ((this._RemittanceAdviceId != value))
+				{
+					if (this._RemittanceAdvice.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.SendPropertyChanging();
+					this._RemittanceAdviceId = value;
+					this.SendPropertyChanged("RemittanceAdviceId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreditNoteNumber", DbType="VarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		public string CreditNoteNumber
+		{
+			get
+			{
+				return this._CreditNoteNumber;
+			}
+			set
+			{
+				if ((this._CreditNoteNumber != value))
+				{
+					this.SendPropertyChanging();
+					this._CreditNoteNumber = value;
+					this.SendPropertyChanged("CreditNoteNumber");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CreatedAt")]
+		public System.Nullable<System.DateTime> CreatedAt
+		{
+			get
+			{
+				return this._CreatedAt;
+			}
+			set
+			{
+				if ((this._CreatedAt != value))
+				{
+					this.SendPropertyChanging();
+					this._CreatedAt = value;
+					this.SendPropertyChanged("CreatedAt");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="RemittanceAdviceTaxCreditNote_RemittanceAdviceOtherTax", Storage="_RemittanceAdviceOtherTaxes", ThisKey="Id", OtherKey="RemittanceAdviceTaxCreditNoteId")]
+		public EntitySet<RemittanceAdviceOtherTax> RemittanceAdviceOtherTaxes
+		{
+			get
+			{
+				return this._RemittanceAdviceOtherTaxes;
+			}
+			set
+			{
+				this._RemittanceAdviceOtherTaxes.Assign(value);
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="RemittanceAdvice_RemittanceAdviceTaxCreditNote", Storage="_RemittanceAdvice", ThisKey="RemittanceAdviceId", OtherKey="Id", IsForeignKey=true, DeleteRule="CASCADE", DeleteOnNull=true)]
+		public RemittanceAdvice RemittanceAdvice
+		{
+			get
+			{
+				return this._RemittanceAdvice.Entity;
+			}
+			set
+			{
+				RemittanceAdvice previousValue = this._RemittanceAdvice.Entity;
+				if (((previousValue != value) 
+							|| (this._RemittanceAdvice.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._RemittanceAdvice.Entity = null;
+						previousValue.RemittanceAdviceTaxCreditNotes.Remove(this);
+					}
+					this._RemittanceAdvice.Entity = value;
+					if ((value != null))
+					{
+						value.RemittanceAdviceTaxCreditNotes.Add(this);
+						this._RemittanceAdviceId = value.Id;
+					}
+					else
+					{
+						this._RemittanceAdviceId = default(System.Guid);
+					}
+					this.SendPropertyChanged("RemittanceAdvice");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void attach_RemittanceAdviceOtherTaxes(RemittanceAdviceOtherTax entity)
+		{
+			this.SendPropertyChanging();
+			entity.RemittanceAdviceTaxCreditNote = this;
+		}
+		
+		private void detach_RemittanceAdviceOtherTaxes(RemittanceAdviceOtherTax entity)
+		{
+			this.SendPropertyChanging();
+			entity.RemittanceAdviceTaxCreditNote = null;
+		}
+	}
+	
+	/// <summary>
+	/// A tax invoice issued with an advice. A new advice lists its other taxes; a legacy one has at most one old tax invoice row, which shares this Id.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.RemittanceAdviceTaxInvoice")]
+	public class RemittanceAdviceTaxInvoice : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private System.Guid _Id;
+		
+		private System.Guid _RemittanceAdviceId;
+		
+		private string _InvoiceNumber;
+		
+		private EntitySet<RemittanceAdviceOtherTax> _RemittanceAdviceOtherTaxes;
+		
+		private EntityRef<RemittanceAdviceOldTaxInvoice> _RemittanceAdviceOldTaxInvoice;
+		
+		private EntityRef<RemittanceAdvice> _RemittanceAdvice;
+		
+		public RemittanceAdviceTaxInvoice()
+		{
+			this._RemittanceAdviceOtherTaxes = new EntitySet<RemittanceAdviceOtherTax>(new Action<RemittanceAdviceOtherTax>(this.attach_RemittanceAdviceOtherTaxes), new Action<RemittanceAdviceOtherTax>(this.detach_RemittanceAdviceOtherTaxes));
+			this._RemittanceAdviceOldTaxInvoice = default(EntityRef<RemittanceAdviceOldTaxInvoice>);
+			this._RemittanceAdvice = default(EntityRef<RemittanceAdvice>);
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Id", DbType="UniqueIdentifier NOT NULL", IsPrimaryKey=true, UpdateCheck=UpdateCheck.Never)]
+		public System.Guid Id
+		{
+			get
+			{
+				return this._Id;
+			}
+			set
+			{
+				if ((this._Id != value))
+				{
+					this.SendPropertyChanging();
+					this._Id = value;
+					this.SendPropertyChanged("Id");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RemittanceAdviceId", DbType="UniqueIdentifier NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		public System.Guid RemittanceAdviceId
+		{
+			get
+			{
+				return this._RemittanceAdviceId;
+			}
+			set
+			{
+				if ((this._RemittanceAdviceId != value))
+				{
+					if (this._RemittanceAdvice.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.SendPropertyChanging();
+					this._RemittanceAdviceId = value;
+					this.SendPropertyChanged("RemittanceAdviceId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InvoiceNumber", DbType="VarChar(255)", UpdateCheck=UpdateCheck.Never)]
+		public string InvoiceNumber
+		{
+			get
+			{
+				return this._InvoiceNumber;
+			}
+			set
+			{
+				if ((this._InvoiceNumber != value))
+				{
+					this.SendPropertyChanging();
+					this._InvoiceNumber = value;
+					this.SendPropertyChanged("InvoiceNumber");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="RemittanceAdviceTaxInvoice_RemittanceAdviceOtherTax", Storage="_RemittanceAdviceOtherTaxes", ThisKey="Id", OtherKey="RemittanceAdviceTaxInvocieId")]
+		public EntitySet<RemittanceAdviceOtherTax> RemittanceAdviceOtherTaxes
+		{
+			get
+			{
+				return this._RemittanceAdviceOtherTaxes;
+			}
+			set
+			{
+				this._RemittanceAdviceOtherTaxes.Assign(value);
+			}
+		}
+		
+		/// <summary>
+		/// The side of the one-to-one link that holds no key: the old tax invoice row carries this
+		/// invoice's Id, and its own setter copies it.
+		/// </summary>
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="RemittanceAdviceTaxInvoice_RemittanceAdviceOldTaxInvoice", Storage="_RemittanceAdviceOldTaxInvoice", ThisKey="Id", OtherKey="Id", IsUnique=true, IsForeignKey=false)]
+		public RemittanceAdviceOldTaxInvoice RemittanceAdviceOldTaxInvoice
+		{
+			get
+			{
+				return this._RemittanceAdviceOldTaxInvoice.Entity;
+			}
+			set
+			{
+				RemittanceAdviceOldTaxInvoice previousValue = this._RemittanceAdviceOldTaxInvoice.Entity;
+				if (((previousValue != value) 
+							|| (this._RemittanceAdviceOldTaxInvoice.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._RemittanceAdviceOldTaxInvoice.Entity = null;
+						previousValue.RemittanceAdviceTaxInvoice = null;
+					}
+					this._RemittanceAdviceOldTaxInvoice.Entity = value;
+					if ((value != null))
+					{
+						value.RemittanceAdviceTaxInvoice = this;
+					}
+					this.SendPropertyChanged("RemittanceAdviceOldTaxInvoice");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="RemittanceAdvice_RemittanceAdviceTaxInvoice", Storage="_RemittanceAdvice", ThisKey="RemittanceAdviceId", OtherKey="Id", IsForeignKey=true, DeleteRule="CASCADE", DeleteOnNull=true)]
+		public RemittanceAdvice RemittanceAdvice
+		{
+			get
+			{
+				return this._RemittanceAdvice.Entity;
+			}
+			set
+			{
+				RemittanceAdvice previousValue = this._RemittanceAdvice.Entity;
+				if (((previousValue != value) 
+							|| (this._RemittanceAdvice.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._RemittanceAdvice.Entity = null;
+						previousValue.RemittanceAdviceTaxInvoices.Remove(this);
+					}
+					this._RemittanceAdvice.Entity = value;
+					if ((value != null))
+					{
+						value.RemittanceAdviceTaxInvoices.Add(this);
+						this._RemittanceAdviceId = value.Id;
+					}
+					else
+					{
+						this._RemittanceAdviceId = default(System.Guid);
+					}
+					this.SendPropertyChanged("RemittanceAdvice");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+		
+		private void attach_RemittanceAdviceOtherTaxes(RemittanceAdviceOtherTax entity)
+		{
+			this.SendPropertyChanging();
+			entity.RemittanceAdviceTaxInvoice = this;
+		}
+		
+		private void detach_RemittanceAdviceOtherTaxes(RemittanceAdviceOtherTax entity)
+		{
+			this.SendPropertyChanging();
+			entity.RemittanceAdviceTaxInvoice = null;
+		}
+	}
+	
+	/// <summary>
+	/// The payment total of an advice.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.RemittanceAdviceTotalPayment")]
+	public class RemittanceAdviceTotalPayment : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private System.Guid _Id;
+		
+		private System.Guid _RemittanceAdviceId;
+		
+		private EntityRef<RemittanceAdvice> _RemittanceAdvice;
+		
+		public RemittanceAdviceTotalPayment()
+		{
+			this._RemittanceAdvice = default(EntityRef<RemittanceAdvice>);
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Id", DbType="UniqueIdentifier NOT NULL", IsPrimaryKey=true, UpdateCheck=UpdateCheck.Never)]
+		public System.Guid Id
+		{
+			get
+			{
+				return this._Id;
+			}
+			set
+			{
+				if ((this._Id != value))
+				{
+					this.SendPropertyChanging();
+					this._Id = value;
+					this.SendPropertyChanged("Id");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RemittanceAdviceId", DbType="UniqueIdentifier NOT NULL", UpdateCheck=UpdateCheck.Never)]
+		public System.Guid RemittanceAdviceId
+		{
+			get
+			{
+				return this._RemittanceAdviceId;
+			}
+			set
+			{
+				if ((this._RemittanceAdviceId != value))
+				{
+					if (this._RemittanceAdvice.HasLoadedOrAssignedValue)
+					{
+						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
+					}
+					this.SendPropertyChanging();
+					this._RemittanceAdviceId = value;
+					this.SendPropertyChanged("RemittanceAdviceId");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="RemittanceAdvice_RemittanceAdviceTotalPayment", Storage="_RemittanceAdvice", ThisKey="RemittanceAdviceId", OtherKey="Id", IsForeignKey=true, DeleteRule="CASCADE", DeleteOnNull=true)]
+		public RemittanceAdvice RemittanceAdvice
+		{
+			get
+			{
+				return this._RemittanceAdvice.Entity;
+			}
+			set
+			{
+				RemittanceAdvice previousValue = this._RemittanceAdvice.Entity;
+				if (((previousValue != value) 
+							|| (this._RemittanceAdvice.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._RemittanceAdvice.Entity = null;
+						previousValue.RemittanceAdviceTotalPayments.Remove(this);
+					}
+					this._RemittanceAdvice.Entity = value;
+					if ((value != null))
+					{
+						value.RemittanceAdviceTotalPayments.Add(this);
+						this._RemittanceAdviceId = value.Id;
+					}
+					else
+					{
+						this._RemittanceAdviceId = default(System.Guid);
+					}
+					this.SendPropertyChanged("RemittanceAdvice");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
 }
 #pragma warning restore 1591
