@@ -13,7 +13,7 @@ namespace RemittanceAdvice.Tests {
             var lanmeRel = new LanmeRelDataContext();
 
             var advice = lanmeRel.RemittanceAdvices.Where(ra => ra.Id == rows.AdviceId).FirstOrDefault();
-            Assert.Equal("PN-" + rows.AdviceId.ToString("N").Substring(0, 8), advice.PaymentNumber);
+            Assert.Equal(rows.PaymentNumber, advice.PaymentNumber);
             Assert.Equal(new DateTime(2026, 11, 30), advice.RADate);
             Assert.True(advice.Old);
             Assert.NotEmpty(advice.TimeStamp.ToArray());
