@@ -31,135 +31,133 @@ namespace RemittanceAdvice {
         protected System.Web.UI.ScriptManager ScriptManager1;
 
         protected void Page_Load(object sender, EventArgs e) {
-            if (!IsPostBack) {
-                // Hide row by default
+            // Hide row by default
 
-                this.tableRowCreditNote.Visible = false;
-                this.tableRowTaxInvoice.Visible = false;
+            this.tableRowCreditNote.Visible = false;
+            this.tableRowTaxInvoice.Visible = false;
 
-                id = Request.QueryString["Id"];
-                Session.Add("Id", id);
+            id = Request.QueryString["Id"];
+            ViewState.Add("Id", id);
 
-                var guidId = new Guid(id);
+            var guidId = new Guid(id);
 
-                var lanmeRel = new LanmeRelDataContext();
+            var lanmeRel = new LanmeRelDataContext();
 
-                // Get Records
-                remittanceAdvice = lanmeRel.RemittanceAdvices.Where(ra => ra.Id == guidId);
-                remittanceAdviceDetail =
-                    lanmeRel.RemittanceAdviceDetails.Where(raD => raD.RemittanceAdviceId == guidId).OrderBy(
-                        raD => raD.CreatedAt);
-                remittanceAdviceOtherTotals =
-                    lanmeRel.RemittanceAdviceOtherTotals.Where(
-                        raOT =>
-                            raOT.RemittanceAdviceId == guidId).OrderBy(raOT => raOT.CreatedAt);
-                remittanceAdviceTaxInvoice =
-                        lanmeRel.RemittanceAdviceTaxInvoices.Where(
-                            raTI => raTI.RemittanceAdviceId == guidId);
+            // Get Records
+            remittanceAdvice = lanmeRel.RemittanceAdvices.Where(ra => ra.Id == guidId);
+            remittanceAdviceDetail =
+                lanmeRel.RemittanceAdviceDetails.Where(raD => raD.RemittanceAdviceId == guidId).OrderBy(
+                    raD => raD.CreatedAt);
+            remittanceAdviceOtherTotals =
+                lanmeRel.RemittanceAdviceOtherTotals.Where(
+                    raOT =>
+                        raOT.RemittanceAdviceId == guidId).OrderBy(raOT => raOT.CreatedAt);
+            remittanceAdviceTaxInvoice =
+                    lanmeRel.RemittanceAdviceTaxInvoices.Where(
+                        raTI => raTI.RemittanceAdviceId == guidId);
 
-                // Check if RA old or new
-                this.isOld = remittanceAdvice.FirstOrDefault().Old;
+            // Check if RA old or new
+            this.isOld = remittanceAdvice.FirstOrDefault().Old;
 
-                if (this.isOld) {
-                    // Legacy report
-                    ReportViewer1.LocalReport.ReportPath = AppDomain.CurrentDomain.BaseDirectory + "OldMain.rdlc";
+            if (this.isOld) {
+                // Legacy report
+                ReportViewer1.LocalReport.ReportPath = AppDomain.CurrentDomain.BaseDirectory + "OldMain.rdlc";
 
-                    remittanceAdviceOldTaxInvoice =
-                        lanmeRel.RemittanceAdviceOldTaxInvoices.Where(
-                            raOldTI => raOldTI.Id == remittanceAdviceTaxInvoice.FirstOrDefault().Id).OrderBy(raOldTI => raOldTI.CreatedAt);
+                remittanceAdviceOldTaxInvoice =
+                    lanmeRel.RemittanceAdviceOldTaxInvoices.Where(
+                        raOldTI => raOldTI.Id == remittanceAdviceTaxInvoice.FirstOrDefault().Id).OrderBy(raOldTI => raOldTI.CreatedAt);
 
-                    // Show Row if records exsit
-                    try {
-                        if (remittanceAdviceOldTaxInvoice.Count() > 0) {
-                            this.tableRowTaxInvoice.Visible = true;
-                        }
-                    }
-                    catch (NullReferenceException) {
-                        // Do nothing
+                // Show Row if records exsit
+                try {
+                    if (remittanceAdviceOldTaxInvoice.Count() > 0) {
+                        this.tableRowTaxInvoice.Visible = true;
                     }
                 }
-                else {
-                    // Normal report
-                    ReportViewer1.LocalReport.ReportPath = AppDomain.CurrentDomain.BaseDirectory + "Main.rdlc";
-                    // Tax invoice other
-                    remittanceAdviceTaxInvoiceOther =
-                        lanmeRel.RemittanceAdviceOtherTaxes.Where(
-                            raTIO => raTIO.RemittanceAdviceTaxInvocieId == remittanceAdviceTaxInvoice.FirstOrDefault().Id).OrderBy(raTIO => raTIO.CreatedAt);
-                    ReportViewer1.LocalReport.DataSources.Add(new ReportDataSource {
-                        Name = "TaxInvoiceOther",
-                        Value = remittanceAdviceTaxInvoiceOther
-                    });
-
-                    // Load Credit Notes
-                    remittanceAdviceCreditNote = lanmeRel.RemittanceAdviceTaxCreditNotes.Where(
-                        raCN => raCN.RemittanceAdviceId == guidId).OrderBy(raCN => raCN.CreatedAt);
-
-                    // Add Credit Note Ds
-                    ReportViewer1.LocalReport.DataSources.Add(new ReportDataSource {
-                        Name = "RemittanceAdviceCreditNote",
-                        Value = remittanceAdviceCreditNote
-                    });
-
-                    // Show Row if records exsit
-                    try {
-                        if (remittanceAdviceCreditNote.Count() > 0) {
-                            this.tableRowCreditNote.Visible = true;
-                        }
-                    }
-                    catch (NullReferenceException) {
-                        // Do nothing
-                    }
-
-                    // Show Row if records exsit
-                    try {
-                        if (remittanceAdviceTaxInvoice.Count() > 0) {
-                            this.tableRowTaxInvoice.Visible = true;
-                        }
-                    }
-                    catch (NullReferenceException) {
-                        // Do nothing
-                    }
-
-                    // Credit Note Other
-                    remittanceAdviceCreditNoteOther =
-                        lanmeRel.RemittanceAdviceOtherTaxes.Where(
-                            raTCNO => raTCNO.RemittanceAdviceTaxCreditNoteId == remittanceAdviceCreditNote.FirstOrDefault().Id).OrderBy(raTCNO => raTCNO.CreatedAt);
-                    ReportViewer1.LocalReport.DataSources.Add(new ReportDataSource {
-                        Name = "CreditNoteOther",
-                        Value = remittanceAdviceCreditNoteOther
-                    });
+                catch (NullReferenceException) {
+                    // Do nothing
                 }
-
-                // Add Data to report
-                ReportViewer1.LocalReport.DataSources.Add(new ReportDataSource {
-                    Name = "RemittanceAdvice",
-                    Value = remittanceAdvice
-                });
-
-                // Add data source to report
-                ReportViewer1.LocalReport.DataSources.Add(new ReportDataSource {
-                    Name = "RemittanceAdviceDetail",
-                    Value = remittanceAdviceDetail
-                });
-
-                // Add data source to report
-                ReportViewer1.LocalReport.DataSources.Add(new ReportDataSource {
-                    Name = "RemittanceAdviceOtherTotals",
-                    Value = remittanceAdviceOtherTotals
-                });
-
-                // Add data source to report
-                ReportViewer1.LocalReport.DataSources.Add(new ReportDataSource {
-                    Name = "RemittanceAdviceTaxInvoice",
-                    Value = remittanceAdviceTaxInvoice
-                });
-
-                // Sub Report 
-                ReportViewer1.LocalReport.SubreportProcessing += SetSubDataSource;
-
-                // Refresh
-                ReportViewer1.LocalReport.Refresh();
             }
+            else {
+                // Normal report
+                ReportViewer1.LocalReport.ReportPath = AppDomain.CurrentDomain.BaseDirectory + "Main.rdlc";
+                // Tax invoice other
+                remittanceAdviceTaxInvoiceOther =
+                    lanmeRel.RemittanceAdviceOtherTaxes.Where(
+                        raTIO => raTIO.RemittanceAdviceTaxInvocieId == remittanceAdviceTaxInvoice.FirstOrDefault().Id).OrderBy(raTIO => raTIO.CreatedAt);
+                ReportViewer1.LocalReport.DataSources.Add(new ReportDataSource {
+                    Name = "TaxInvoiceOther",
+                    Value = remittanceAdviceTaxInvoiceOther
+                });
+
+                // Load Credit Notes
+                remittanceAdviceCreditNote = lanmeRel.RemittanceAdviceTaxCreditNotes.Where(
+                    raCN => raCN.RemittanceAdviceId == guidId).OrderBy(raCN => raCN.CreatedAt);
+
+                // Add Credit Note Ds
+                ReportViewer1.LocalReport.DataSources.Add(new ReportDataSource {
+                    Name = "RemittanceAdviceCreditNote",
+                    Value = remittanceAdviceCreditNote
+                });
+
+                // Show Row if records exsit
+                try {
+                    if (remittanceAdviceCreditNote.Count() > 0) {
+                        this.tableRowCreditNote.Visible = true;
+                    }
+                }
+                catch (NullReferenceException) {
+                    // Do nothing
+                }
+
+                // Show Row if records exsit
+                try {
+                    if (remittanceAdviceTaxInvoice.Count() > 0) {
+                        this.tableRowTaxInvoice.Visible = true;
+                    }
+                }
+                catch (NullReferenceException) {
+                    // Do nothing
+                }
+
+                // Credit Note Other
+                remittanceAdviceCreditNoteOther =
+                    lanmeRel.RemittanceAdviceOtherTaxes.Where(
+                        raTCNO => remittanceAdviceCreditNote.Any(raCN => raCN.Id == raTCNO.RemittanceAdviceTaxCreditNoteId)).OrderBy(raTCNO => raTCNO.CreatedAt);
+                ReportViewer1.LocalReport.DataSources.Add(new ReportDataSource {
+                    Name = "CreditNoteOther",
+                    Value = remittanceAdviceCreditNoteOther
+                });
+            }
+
+            // Add Data to report
+            ReportViewer1.LocalReport.DataSources.Add(new ReportDataSource {
+                Name = "RemittanceAdvice",
+                Value = remittanceAdvice
+            });
+
+            // Add data source to report
+            ReportViewer1.LocalReport.DataSources.Add(new ReportDataSource {
+                Name = "RemittanceAdviceDetail",
+                Value = remittanceAdviceDetail
+            });
+
+            // Add data source to report
+            ReportViewer1.LocalReport.DataSources.Add(new ReportDataSource {
+                Name = "RemittanceAdviceOtherTotals",
+                Value = remittanceAdviceOtherTotals
+            });
+
+            // Add data source to report
+            ReportViewer1.LocalReport.DataSources.Add(new ReportDataSource {
+                Name = "RemittanceAdviceTaxInvoice",
+                Value = remittanceAdviceTaxInvoice
+            });
+
+            // Sub Report 
+            ReportViewer1.LocalReport.SubreportProcessing += SetSubDataSource;
+
+            // Refresh
+            ReportViewer1.LocalReport.Refresh();
         }
 
         private void SetSubDataSource(object sender, SubreportProcessingEventArgs e) {
@@ -236,7 +234,7 @@ namespace RemittanceAdvice {
 
         protected void PrintRemittanceAdvice(object sender, System.Web.UI.ImageClickEventArgs e) {
 
-            var sessionId = new Guid(Session["Id"].ToString());
+            var sessionId = new Guid(ViewState["Id"].ToString());
 
             var lanmeRel = new LanmeRelDataContext();
 
@@ -269,7 +267,7 @@ namespace RemittanceAdvice {
 
             var localReport = new LocalReport();
 
-            var sessionId = new Guid(Session["Id"].ToString());
+            var sessionId = new Guid(ViewState["Id"].ToString());
 
             var lanmeRel = new LanmeRelDataContext();
 
@@ -317,7 +315,7 @@ namespace RemittanceAdvice {
 
         protected void PrintCreditNote(object sender, System.Web.UI.ImageClickEventArgs e) {
 
-            var sessionId = new Guid(Session["Id"].ToString());
+            var sessionId = new Guid(ViewState["Id"].ToString());
 
             var lanmeRel = new LanmeRelDataContext();
 
@@ -331,7 +329,7 @@ namespace RemittanceAdvice {
             // Credit Note Other
             remittanceAdviceCreditNoteOther =
                 lanmeRel.RemittanceAdviceOtherTaxes.Where(
-                    raTCNO => raTCNO.RemittanceAdviceTaxCreditNoteId == remittanceAdviceCreditNote.FirstOrDefault().Id).OrderBy(raTCNO => raTCNO.CreatedAt);
+                    raTCNO => remittanceAdviceCreditNote.Any(raCN => raCN.Id == raTCNO.RemittanceAdviceTaxCreditNoteId)).OrderBy(raTCNO => raTCNO.CreatedAt);
 
             var localReport = new LocalReport {
                 ReportPath = AppDomain.CurrentDomain.BaseDirectory + "PrintCreditNote.rdlc"

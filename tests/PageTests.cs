@@ -1,3 +1,4 @@
+using System;
 using Xunit;
 
 namespace RemittanceAdvice.Tests {
@@ -5,16 +6,21 @@ namespace RemittanceAdvice.Tests {
     public class PageTests {
         [Fact]
         public void NewAdviceShowsAllItsPartsAndPrintRows() {
-            var site = new Site(Rows.Advice(old: false, withCreditNote: true).AdviceId);
+            var site = new Site(Rows.Advice(old: false, withCreditNote: true).CreditNote("CN-6", "Freight", 2.25m, new DateTime(2026, 1, 4)).AdviceId);
 
             Assert.Contains("Acme Supplies S-001", site.Html);
             Assert.Matches("Store One 10.25.*Store Two 20.50", site.Html);
             Assert.Contains("Rebate -5.00", site.Html);
             Assert.Matches("INV-9.*Commission 3.50", site.Html);
-            Assert.Matches("CN-5.*Returns 4.75", site.Html);
+            Assert.Matches("CN-5.*CN-6.*Returns 4.75.*Freight 2.25", site.Html);
             Assert.DoesNotContain("Error:", site.Html);
             Assert.Contains("name=\"ImageButton2\"", site.Html);
             Assert.Contains("name=\"ImageButton3\"", site.Html);
+
+            // A postback from the viewer shows the report and its subreports again.
+            site.PostBack();
+            Assert.Matches("Store One 10.25.*INV-9.*Commission 3.50.*CN-6.*Returns 4.75.*Freight 2.25", site.Html);
+            Assert.DoesNotContain("Error:", site.Html);
         }
 
         [Fact]
@@ -31,6 +37,8 @@ namespace RemittanceAdvice.Tests {
         public void PrintRemittanceAdvice() {
             var rows = Rows.Advice(old: false);
             var site = new Site(rows.AdviceId);
+            // A second tab in the same browser, on another advice, prints nothing of its own here.
+            new Site(Rows.Advice(old: false).AdviceId, site);
 
             var text = site.Print("ImageButton1");
             Assert.Equal("ra_" + rows.PaymentNumber + ".pdf", site.FileName);
@@ -62,19 +70,19 @@ namespace RemittanceAdvice.Tests {
 
         [Fact]
         public void PrintCreditNoteWithItsOtherTaxes() {
-            var rows = Rows.Advice(old: false, withCreditNote: true);
+            var rows = Rows.Advice(old: false, withCreditNote: true).CreditNote("CN-6", "Freight", 2.25m, new DateTime(2026, 1, 4));
             var site = new Site(rows.AdviceId);
 
             var text = site.Print("ImageButton3");
             Assert.Equal("racn_" + rows.PaymentNumber + ".pdf", site.FileName);
-            Assert.Matches("CN-5\\s+Credit Note Other Taxes\\s+Returns 4.75", text);
+            Assert.Matches("CN-5\\s+CN-6\\s+Credit Note Other Taxes\\s+Returns 4.75\\s+Freight 2.25", text);
         }
 
         [Fact]
         public void RowsHiddenWithoutRecordsAndMissingPartsShowTheSubreportError() {
             var site = new Site(Rows.Advice(old: false, withInvoice: false).AdviceId);
             Assert.Contains("Acme Supplies S-001", site.Html);
-            Assert.Contains("Error: Subreport could not be shown.<br />Error: Subreport could not be shown.", site.Html);
+            Assert.Contains("Error: Subreport could not be shown.<br />Credit Note Other Taxes<br />", site.Html);
             Assert.DoesNotContain("name=\"ImageButton2\"", site.Html);
             Assert.DoesNotContain("name=\"ImageButton3\"", site.Html);
 

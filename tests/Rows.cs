@@ -32,14 +32,18 @@ namespace RemittanceAdvice.Tests {
                         invoiceId, "OLD-7", "Commission deducted", 8m, "VAT on commission", 1.2m, "Incl commission", 9.2m);
                 }
             }
-            if (withCreditNote) {
-                var creditNoteId = Guid.NewGuid();
-                db.ExecuteCommand("INSERT INTO dbo.\"RemittanceAdviceTaxCreditNote\" (\"Id\", \"RemittanceAdviceId\", \"CreditNoteNumber\", \"CreatedAt\") VALUES ({0}, {1}, {2}, {3})",
-                    creditNoteId, rows.AdviceId, "CN-5", new DateTime(2026, 1, 3));
-                db.ExecuteCommand("INSERT INTO dbo.\"RemittanceAdviceOtherTax\" (\"Id\", \"RemittanceAdviceTaxCreditNoteId\", \"TotalDescription\", \"Amount\") VALUES ({0}, {1}, {2}, {3})",
-                    Guid.NewGuid(), creditNoteId, "Returns", 4.75m);
-            }
-            return rows;
+            return withCreditNote ? rows.CreditNote("CN-5", "Returns", 4.75m, new DateTime(2026, 1, 3)) : rows;
+        }
+
+        // Adds a credit note with one other tax line, both made at createdAt.
+        internal Rows CreditNote(string number, string otherTax, decimal amount, DateTime createdAt) {
+            var db = new LanmeRelDataContext();
+            var creditNoteId = Guid.NewGuid();
+            db.ExecuteCommand("INSERT INTO dbo.\"RemittanceAdviceTaxCreditNote\" (\"Id\", \"RemittanceAdviceId\", \"CreditNoteNumber\", \"CreatedAt\") VALUES ({0}, {1}, {2}, {3})",
+                creditNoteId, AdviceId, number, createdAt);
+            db.ExecuteCommand("INSERT INTO dbo.\"RemittanceAdviceOtherTax\" (\"Id\", \"RemittanceAdviceTaxCreditNoteId\", \"TotalDescription\", \"Amount\", \"CreatedAt\") VALUES ({0}, {1}, {2}, {3}, {4})",
+                Guid.NewGuid(), creditNoteId, otherTax, amount, createdAt);
+            return this;
         }
     }
 }

@@ -11,10 +11,12 @@ namespace RemittanceAdvice.Tests {
     // clicks its print buttons, posting back every hidden field the page rendered.
     internal class Site {
         private static readonly Regex HiddenField = new Regex("<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\"");
-        private readonly HttpClient client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
+        private readonly HttpClient client;
         private readonly string url;
 
-        internal Site(Guid adviceId) {
+        // A site given as sameBrowser lends its browser, cookies and session, as a second tab does.
+        internal Site(Guid adviceId, Site sameBrowser = null) {
+            client = sameBrowser == null ? new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) : sameBrowser.client;
             url = "http://127.0.0.1:8080/viewReport.aspx?Id=" + adviceId;
             Html = client.GetStringAsync(url).Result;
         }
@@ -23,12 +25,14 @@ namespace RemittanceAdvice.Tests {
 
         internal string FileName { get; private set; }
 
+        // Posts the page back with no button, as the report viewer's own controls do.
+        internal void PostBack() {
+            Html = Post().Content.ReadAsStringAsync().Result;
+        }
+
         // Returns the text of the PDF that the button downloads.
         internal string Print(string button) {
-            var fields = HiddenField.Matches(Html).Cast<Match>()
-                .Select(m => new KeyValuePair<string, string>(m.Groups[1].Value, WebUtility.HtmlDecode(m.Groups[2].Value)))
-                .Concat(new[] { new KeyValuePair<string, string>(button + ".x", "5"), new KeyValuePair<string, string>(button + ".y", "5") });
-            var response = client.PostAsync(url, new FormUrlEncodedContent(fields)).Result;
+            var response = Post(new KeyValuePair<string, string>(button + ".x", "5"), new KeyValuePair<string, string>(button + ".y", "5"));
             FileName = response.Content.Headers.ContentDisposition.FileName;
             var pdf = response.Content.ReadAsByteArrayAsync().Result;
             var pdftotext = Process.Start(new ProcessStartInfo("pdftotext", "- -") {
@@ -39,6 +43,12 @@ namespace RemittanceAdvice.Tests {
             var text = pdftotext.StandardOutput.ReadToEnd();
             pdftotext.WaitForExit();
             return text;
+        }
+
+        private HttpResponseMessage Post(params KeyValuePair<string, string>[] button) {
+            var fields = HiddenField.Matches(Html).Cast<Match>()
+                .Select(m => new KeyValuePair<string, string>(m.Groups[1].Value, WebUtility.HtmlDecode(m.Groups[2].Value)));
+            return client.PostAsync(url, new FormUrlEncodedContent(fields.Concat(button))).Result;
         }
     }
 }
