@@ -2,13 +2,6 @@
 
 #region Designer generated code
 
-using System;
-using System.ComponentModel;
-using System.Data;
-using System.Data.Linq;
-using System.Data.Linq.Mapping;
-using System.Linq.Expressions;
-
 namespace RemittanceAdvice.DataContext
 {
 	using System.Data.Linq;
