@@ -234,19 +234,19 @@ namespace RemittanceAdvice {
 
         protected void PrintRemittanceAdvice(object sender, System.Web.UI.ImageClickEventArgs e) {
 
-            var sessionId = new Guid(ViewState["Id"].ToString());
+            var guidId = new Guid(ViewState["Id"].ToString());
 
             var lanmeRel = new LanmeRelDataContext();
 
             // Get Records
-            remittanceAdvice = lanmeRel.RemittanceAdvices.Where(ra => ra.Id == sessionId);
+            remittanceAdvice = lanmeRel.RemittanceAdvices.Where(ra => ra.Id == guidId);
             remittanceAdviceDetail =
-                lanmeRel.RemittanceAdviceDetails.Where(raD => raD.RemittanceAdviceId == sessionId).OrderBy(
+                lanmeRel.RemittanceAdviceDetails.Where(raD => raD.RemittanceAdviceId == guidId).OrderBy(
                     raD => raD.CreatedAt);
             remittanceAdviceOtherTotals =
                 lanmeRel.RemittanceAdviceOtherTotals.Where(
                     raOT =>
-                        raOT.RemittanceAdviceId == sessionId).OrderBy(raOT => raOT.CreatedAt);
+                        raOT.RemittanceAdviceId == guidId).OrderBy(raOT => raOT.CreatedAt);
 
             var localReport = new LocalReport {
                 ReportPath = AppDomain.CurrentDomain.BaseDirectory + "PrintRemittanceAdvice.rdlc"
@@ -267,17 +267,17 @@ namespace RemittanceAdvice {
 
             var localReport = new LocalReport();
 
-            var sessionId = new Guid(ViewState["Id"].ToString());
+            var guidId = new Guid(ViewState["Id"].ToString());
 
             var lanmeRel = new LanmeRelDataContext();
 
             // Get Records
-            remittanceAdvice = lanmeRel.RemittanceAdvices.Where(ra => ra.Id == sessionId);
+            remittanceAdvice = lanmeRel.RemittanceAdvices.Where(ra => ra.Id == guidId);
 
             // Load Tax Invoice
             remittanceAdviceTaxInvoice =
                 lanmeRel.RemittanceAdviceTaxInvoices.Where(
-                    raTI => raTI.RemittanceAdviceId == sessionId);
+                    raTI => raTI.RemittanceAdviceId == guidId);
 
             // Add Data to report
             localReport.DataSources.Add(new ReportDataSource("RemittanceAdvice", remittanceAdvice));
@@ -315,16 +315,16 @@ namespace RemittanceAdvice {
 
         protected void PrintCreditNote(object sender, System.Web.UI.ImageClickEventArgs e) {
 
-            var sessionId = new Guid(ViewState["Id"].ToString());
+            var guidId = new Guid(ViewState["Id"].ToString());
 
             var lanmeRel = new LanmeRelDataContext();
 
             // Get Records
-            remittanceAdvice = lanmeRel.RemittanceAdvices.Where(ra => ra.Id == sessionId);
+            remittanceAdvice = lanmeRel.RemittanceAdvices.Where(ra => ra.Id == guidId);
 
             // Load Credit Notes
             remittanceAdviceCreditNote = lanmeRel.RemittanceAdviceTaxCreditNotes.Where(
-                        raCN => raCN.RemittanceAdviceId == sessionId).OrderBy(raCN => raCN.CreatedAt);
+                        raCN => raCN.RemittanceAdviceId == guidId).OrderBy(raCN => raCN.CreatedAt);
 
             // Credit Note Other
             remittanceAdviceCreditNoteOther =
